@@ -31,9 +31,9 @@ namespace CALDATO.WP7.Tools.Tests
             Assert.Contains("设备硬件版本: 3.1.0.7", report);
             Assert.Contains("设备固件: 2103.11.10.1", report);
             Assert.Contains("运行库版本: " + Environment.Version, report);
-            Assert.Equal("GUID: 240-241-242-243-244-245-246-247-248-249-250-251-252-253-254-255-0-1-2-3" + Environment.NewLine,
-                new DeviceInfo().getStringDeviceGUID());
-            Assert.Contains(new DeviceInfo().getStringDeviceGUID(), report);
+            string GUID = new DeviceInfo().getStringDeviceGUID();
+            Assert.Equal("GUID: 240-241-242-243-244-245-246-247-248-249-250-251-252-253-254-255-0-1-2-3" + Environment.NewLine, GUID);
+            Assert.Contains(GUID, report);
         }
 
         [Fact]
